@@ -3,10 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 namespace SolneTec.Forms {
 	internal static class _Browser {
-		internal static string NormalizeRelativePath(string value) {
-			string relativePath = value;
-			bool isNull = (object)relativePath == null;
-			if(isNull) { relativePath = ""; }
+		internal static string NormalizeRelativePath(string relativePath) {
+			if(relativePath == null) { relativePath = ""; }
 			if(relativePath.Length > 0) {
 				// Adds a trailing separator so later joins never fuse folder and name; empty input
 				// stays empty.
@@ -32,15 +30,15 @@ namespace SolneTec.Forms {
 						if(name.StartsWith("\\")) {
 							// A leading backslash is prefixed with "." so Combine keeps the base
 							// folder, since Combine drops it for a rooted second argument.
-							path = System.IO.Path.Combine(relativePath,"." + name);
+							path = Path.Combine(relativePath,"." + name);
 						} else {
-							path = System.IO.Path.Combine(relativePath,name);
+							path = Path.Combine(relativePath,name);
 						}
 					}
 				}
 			}
 			if(path.Length > 0) {
-				path = System.IO.Path.GetFullPath(path);
+				path = Path.GetFullPath(path);
 			}
 			return path;
 		}
