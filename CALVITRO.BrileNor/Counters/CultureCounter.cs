@@ -18,10 +18,10 @@ namespace CALVITRO.BrileNor.Counters
             ret.Category = Root.GetAttribute(item, "category");
             ret.Counter = Root.GetAttribute(item, "counter");
             ret.Instance = Root.GetAttribute(item, "instance");
-            string ig = Root.GetAttribute(item, "isMaxGood");
+            string attributeValue = Root.GetAttribute(item, "isMaxGood");
             // Only "true", "1", "false" and "0" are matched, case-sensitively; any other value or
             // a missing attribute leaves isMaxGood at its default of false.
-            switch(ig){
+            switch(attributeValue){
                 case "true":
                 case "1":
                     ret.isMaxGood = true;
@@ -31,12 +31,12 @@ namespace CALVITRO.BrileNor.Counters
                     ret.isMaxGood = false;
                     break;
             }
-            ig = Root.GetAttribute(item, "okValue");
+            attributeValue = Root.GetAttribute(item, "okValue");
             int val;
             // A missing okValue gives null; a present value that fails int.TryParse, such as
             // "1.5", is also left null.
-            if (ig == null) ret.okValue = null;
-            else if (int.TryParse(ig, out val)) ret.okValue = val;
+            if (attributeValue == null) ret.okValue = null;
+            else if (int.TryParse(attributeValue, out val)) ret.okValue = val;
             return ret;
         }
     }
@@ -54,12 +54,10 @@ namespace CALVITRO.BrileNor.Counters
             ret.Name = Root.GetAttribute(item, "name");
             ret.Info = Root.GetAttribute(item, "info");
             ret.Counters = new List<CultureCounterData>();
-            CultureCounterData counterD = null;
             // Every child element becomes a counter regardless of its tag name, in document order.
             foreach (XElement el in item.Elements())
             {
-                counterD = CultureCounterData.Load(el);
-                ret.Counters.Add(counterD);
+                ret.Counters.Add(CultureCounterData.Load(el));
             }
             return ret;
         }
@@ -70,10 +68,10 @@ namespace CALVITRO.BrileNor.Counters
         /// Returns null when the attribute is absent, which callers use to tell "not set" from an
         /// empty value.
         /// </summary>
-        internal static string GetAttribute(XElement item, string p)
+        internal static string GetAttribute(XElement item, string name)
         {
             // XName.Get with no namespace matches only unqualified attribute names.
-            XAttribute res = item.Attribute(XName.Get(p));
+            XAttribute res = item.Attribute(XName.Get(name));
             if (res == null) return null;
             else return res.Value;
         }
